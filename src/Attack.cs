@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using WindowsApplication4.Compaigns.CONSTS;
+using static WindowsApplication4.Compaigns.CONSTS;
 using System.Web.Services;
 
 namespace WindowsApplication4

@@ -15,6 +15,27 @@ namespace WindowsApplication4
         public class CONSTS
         {
             /// <summary>
+            /// Server types as stored in the Servertype setting; the values are the cases of the
+            /// switch in Worlds' static constructor.
+            /// </summary>
+            public enum ServerTypes
+            {
+                TribalWarsNet = 0,
+                PlemionaPl = 1,
+                TribalWarsNl = 2,
+                DieStaemmeDe = 3,
+                StaemmeCh = 4,
+                TribalWarsSe = 5,
+                TribalWarsComBr = 6,
+                TriboCompPt = 7,
+                DivokeKmenyCz = 8,
+                TriburileRo = 9,
+                VoynaPlemyonRu = 10,
+                TriboHu = 11,
+                BujokJeonjaengKr = 12,
+                TribalWarsNo = 13
+            }
+            /// <summary>
             /// About Players Table
             /// </summary>
             public class PlayersTable

@@ -238,7 +238,9 @@ namespace WindowsApplication4
                     thrLoadingFormThread.Join();
                 }
                 catch { }
-                frmLoadingForm.Close();
+                // The form is still null when the data was read before its thread made it.
+                if (frmLoadingForm != null)
+                    frmLoadingForm.Close();
             }
             else
             {

@@ -17,7 +17,7 @@ namespace WindowsApplication4
 
         public TimeSpan TravelTime(Unit unit)
         {
-            TimeSpan t = new TimeSpan(Convert.ToInt64(this.distance*unit.timePerField.Ticks));
+            TimeSpan t = new TimeSpan(Convert.ToInt64(this.distance*unit.timePerField.Ticks) / TimeSpan.TicksPerMillisecond * TimeSpan.TicksPerMillisecond);
             // Rounds to the nearest whole second, with 500 ms rounding down.
             if(t.Milliseconds>500)
                 t = t.Add(new TimeSpan(0,0,0,0,1000-t.Milliseconds));

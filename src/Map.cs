@@ -162,7 +162,7 @@ namespace WindowsApplication4
 
         /// <summary>
         /// Writes one line per highlight in view order, 12 px apart to match the 12 px font. Player
-        /// entries are followed by their tribe tag. Entries whose player or tribe is not found are
+        /// entries are followed by their tribe tag, if any. Entries whose player or tribe is not found are
         /// skipped and leave no gap. A missing colour falls back to white.
         /// </summary>
         private void DrawLegend(Graphics g)
@@ -182,7 +182,7 @@ namespace WindowsApplication4
                     Player pl = Worlds.currentWorld.GetPlayer(playerName);
                     if (pl != null)
                     {
-                        TextRenderer.DrawText(g, playerName + " (" + pl.Tribe.Tag + ")", f, p, c);
+                        TextRenderer.DrawText(g, pl.Tribe == null ? playerName : playerName + " (" + pl.Tribe.Tag + ")", f, p, c);
                         p.Y += 12;
                     }
                 }

@@ -79,7 +79,7 @@ namespace WindowsApplication4.Tests
         }
 
         [Fact]
-        public void PostDataSendsTheFormAndReturnsTheAnswer()
+        public async Task PostDataSendsTheFormAndReturnsTheAnswer()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
@@ -97,7 +97,7 @@ namespace WindowsApplication4.Tests
                 context.Response.Close();
             });
             string result = new CHttpEngine().POSTData("127.0.0.1:" + port + "/form", "x=500&y=500").ReadToEnd();
-            echo.Wait();
+            await echo;
             listener.Stop();
             Assert.Equal("POST application/X-www-form-urlencoded x=500&y=500", result);
         }

@@ -225,6 +225,14 @@ namespace WindowsApplication4
 			return base.Equals (obj);
 		}
 
+		/// <summary>
+		/// Built from the coordinates alone, so villages that are equal share a hash code.
+		/// </summary>
+		public override int GetHashCode()
+		{
+			return X * 1000 + y;
+		}
+
 
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -152,6 +153,7 @@ namespace WindowsApplication4.Tests
             Click("btnCopyTarget");
             Target copy = Assert.Single(App.compaigns["Copy to"].Targets);
             Assert.Equal(target.TargetVillage, copy.TargetVillage);
+            Assert.Contains(Worlds.currentWorld.Village(509, 502), new HashSet<Village> { target.TargetVillage });
             Assert.Equal("Spear", Assert.Single(copy.Attacks).AttackingUnit.Name);
 
             Click("btnLaunch");

@@ -592,7 +592,7 @@ namespace WindowsApplication4
                     if (MessageBox.Show
                         ("You are about to download the latest world 3 data from server." + System.Environment.NewLine + System.Environment.NewLine +
                         "Approximatelly 7MB of data will be downloaded so depending on your internet connection, this can take several minutes" + System.Environment.NewLine + System.Environment.NewLine +
-                        "Last time you downloaded the data was " + timeSince.Hours.ToString() + " hours ago." +
+                        "Last time you downloaded the data was " + Math.Floor(timeSince.TotalHours).ToString() + " hours ago." +
                         "\n\nTribalWars team strongly suggest you do not downloaddata more then once an hour" +
                         "\n\nWould you like to continue?"
                         , "Download", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -610,6 +610,9 @@ namespace WindowsApplication4
                     return true;
                 }
             }
+            // Reports are not part of the download; the stored ones are kept for the villages that
+            // are still there, since a report without its village breaks VillagesToReports.
+            System.Data.DataTable storedReports = dtReports;
             while (true)
             {
                 try
@@ -676,6 +679,10 @@ namespace WindowsApplication4
                 // Constraints are checked and added before saving, so broken rows never reach the
                 // file.
                 EnableConstraits();
+                if (storedReports != null)
+                    foreach (System.Data.DataRow dr in storedReports.Rows)
+                        if (Village((int)dr[WindowsApplication4.World.CONSTS.ReportsTable.Columns.VillageIDIndex]) != null)
+                            dtReports.ImportRow(dr);
                 // The schema is written too, but init reads with IgnoreSchema and uses the tables
                 // built in code.
                 dsWorldData.WriteXml(fileName, System.Data.XmlWriteMode.WriteSchema);

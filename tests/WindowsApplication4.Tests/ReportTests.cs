@@ -35,6 +35,25 @@ namespace WindowsApplication4.Tests
         }
 
         [Fact]
+        public void ARedownloadKeepsTheReportsStoredBefore()
+        {
+            World world = WorldFixture.NewWorld("World10");
+            File.Delete(world.fileName);
+            Assert.True(world.DownloadData());
+            DataSet reports = new ReportRetrieve.ReportRetrieve().Retrieve(488, 496, Guid.Empty, DateTime.MinValue);
+            world.AddReport(world.Village(488, 496), reports.Tables[0].Rows[0]);
+            // Without a file the download asks nothing.
+            File.Delete(world.fileName);
+            Assert.True(world.DownloadData());
+
+            World back = new World("World10", (int)World.CONSTS.ServerTypes.TribalWarsNet);
+            back.init();
+            DataRow report = Assert.Single(back.dtReports.Select());
+            Assert.Equal(world.Village(488, 496).ID, report[World.CONSTS.ReportsTable.Columns.VillageIDIndex]);
+            Assert.Equal("Eirik", report[World.CONSTS.ReportsTable.Columns.ReportFrom]);
+        }
+
+        [Fact]
         public void AVillagesReportIsReplacedByANewerOne()
         {
             Village village = Worlds.currentWorld.Village(495, 515);

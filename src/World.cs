@@ -176,8 +176,7 @@ namespace WindowsApplication4
 
 
         /// <summary>
-        /// The loading form is created and shown on its own thread and is closed again from the
-        /// calling thread.
+        /// The loading form is created and shown on its own thread and is closed on that thread.
         /// </summary>
         private loading frmLoadingForm;
         private System.Threading.Thread thrLoadingFormThread;
@@ -232,13 +231,17 @@ namespace WindowsApplication4
 		Cursor.Current = Cursors.Default;
                 try
                 {
+                    // A form that is up is closed on its own thread, which ends its message loop.
                     // Abort may throw if the thread has already ended; the exception is ignored on
                     // purpose.
+                    if (frmLoadingForm != null && frmLoadingForm.IsHandleCreated)
+                        frmLoadingForm.Invoke(new MethodInvoker(frmLoadingForm.Close));
                     thrLoadingFormThread.Abort();
                     thrLoadingFormThread.Join();
                 }
                 catch { }
-                // The form is still null when the data was read before its thread made it.
+                // The form is still null when the data was read before its thread made it, and
+                // already closed when its thread got to show it.
                 if (frmLoadingForm != null)
                     frmLoadingForm.Close();
             }
@@ -789,8 +792,10 @@ namespace WindowsApplication4
                     srStream.Close();
                 try
                 {
-                    // Abort and Join stop the form thread; if the thread has already ended the
-                    // exception is ignored.
+                    // A form that is up is closed on its own thread; Abort and Join stop the form
+                    // thread. If the thread has already ended the exception is ignored.
+                    if (frmLoadingForm != null && frmLoadingForm.IsHandleCreated)
+                        frmLoadingForm.Invoke(new MethodInvoker(frmLoadingForm.Close));
                     thrLoadingFormThread.Abort();
                     thrLoadingFormThread.Join();
                 }
@@ -824,7 +829,16 @@ namespace WindowsApplication4
             // The form is reused unless it was closed, which disposes it.
             if (this.frmLoadingForm == null || this.frmLoadingForm.IsDisposed)
                 this.frmLoadingForm = new loading();
-            this.frmLoadingForm.Show();
+            try
+            {
+                // Run gives the form a message loop on this thread, so it paints until closed.
+                Application.Run(this.frmLoadingForm);
+            }
+            finally
+            {
+                // An Abort ends the loop; the form is then closed here, on the thread that made it.
+                this.frmLoadingForm.Close();
+            }
         }
 
         #endregion

@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace WindowsApplication4.Tests
@@ -32,6 +33,22 @@ namespace WindowsApplication4.Tests
             Assert.Equal("Ford 101", back.Village(495, 515).name);
             Assert.Equal("Q&O", back.GetTribe(3).Tag);
             Assert.Equal(16, back.Player("Lone Fen").ID);
+        }
+
+        [Fact]
+        public void InitClosesTheLoadingFormOnceTheFileIsRead()
+        {
+            World world = WorldFixture.NewWorld("World8");
+            File.Delete(world.fileName);
+            Assert.True(world.DownloadData());
+            // A file big enough that the loading form is up before it has been read.
+            for (int i = 0; i < 40000; i++)
+                world.dtVillages.Rows.Add(100000 + i, "Filler", i % 200, 1000 + i / 200, 0, 26, 0);
+            world.dsWorldData.WriteXml(world.fileName, XmlWriteMode.WriteSchema);
+
+            new World("World8", (int)World.CONSTS.ServerTypes.TribalWarsNet).init();
+            foreach (Form form in Application.OpenForms)
+                Assert.IsNotType<loading>(form);
         }
 
         [Fact]

@@ -53,9 +53,9 @@ namespace WindowsApplication4
             set
             {
                 mapCenter = value; 
-                // Throws when nobody has subscribed, because the delegate is null until a handler
-                // is added.
-                AppUpdatedCommands();
+                // The delegate is null until a handler is added.
+                if (AppUpdatedCommands != null)
+                    AppUpdatedCommands();
             }
         }
         public enum TimeFormat

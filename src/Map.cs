@@ -27,6 +27,7 @@ namespace WindowsApplication4
         public int spaceBetweenVillages = 1;
         Bitmap bmp = null;
         private bool resized = false;
+        private FormWindowState lastWindowState = FormWindowState.Normal;
         private List<SolidBrush> brushesCache;
         ICampaigns campaigns;
         private Rectangle virtualZoomRec;
@@ -110,7 +111,8 @@ namespace WindowsApplication4
             spaceBetweenVillages = (App.mapZoom <= 2) ? 0 : 1;
             Bitmap bmp = new Bitmap(ClientRectangle.Width, ClientRectangle.Height);
             Graphics g = Graphics.FromImage(bmp);
-            g.FillRectangle(new SolidBrush(Color.FromArgb(50, 100, 30)), 0, 0, bmp.Width, bmp.Height);
+            using (SolidBrush ground = new SolidBrush(Color.FromArgb(50, 100, 30)))
+                g.FillRectangle(ground, 0, 0, bmp.Width, bmp.Height);
             if (world != null)
             {
                 int width = WorldWidth, height = WorldHeight;
@@ -121,6 +123,8 @@ namespace WindowsApplication4
                 // Grid lines are drawn before the villages so the village cells paint over them.
                 DrawContinentAndSectorLines(g);
                 CreateBrushes();
+                if (nonhighlightedVillageBrush != null)
+                    nonhighlightedVillageBrush.Dispose();
                 nonhighlightedVillageBrush = new SolidBrush(App.nonSelectedColor);
 
                 // Only the visible window is selected. Upper bounds are exclusive, so with offset
@@ -153,6 +157,7 @@ namespace WindowsApplication4
             // The legend is drawn last so it stays on top of the villages.
             if (Properties.Settings.Default.ShowLegend)
                 DrawLegend(g);
+            g.Dispose();
 
             return bmp;
 
@@ -196,6 +201,7 @@ namespace WindowsApplication4
                     }
                 }
             }
+            f.Dispose();
         }
 
         /// <summary>
@@ -209,7 +215,10 @@ namespace WindowsApplication4
             int remainder;
             int LX;
             int LY;
+            Pen sectorPen = new Pen(Color.FromArgb(33, 75, 34), 1), continentPen = new Pen(Color.Black, 1);
             Math.DivRem(this.offset.X, 5, out remainder);
+            if (remainder < 0)
+                remainder += 5;
 
             if (remainder == 0)
                 LX = offset.X;
@@ -217,9 +226,11 @@ namespace WindowsApplication4
             for (int x = LX; x < offset.X + WorldWidth; x += 5)
             {
                 int posX = (int)((x - offset.X) * (App.mapZoom + spaceBetweenVillages) - 1);
-                g.DrawLine(new Pen(new SolidBrush(Color.FromArgb(33, 75, 34)), 1), new Point(posX, 0), new Point(posX, this.ClientRectangle.Height));
+                g.DrawLine(sectorPen, new Point(posX, 0), new Point(posX, this.ClientRectangle.Height));
             }
             Math.DivRem(this.offset.Y, 5, out remainder);
+            if (remainder < 0)
+                remainder += 5;
             if (remainder == 0)
                 LY = offset.Y;
             else
@@ -227,18 +238,22 @@ namespace WindowsApplication4
             for (int y = LY; y < offset.Y + WorldHeight; y += 5)
             {
                 int posY = (int)((y - offset.Y) * (App.mapZoom + spaceBetweenVillages) - 1);
-                g.DrawLine(new Pen(new SolidBrush(Color.FromArgb(33, 75, 34)), 1), new Point(0, posY), new Point(ClientRectangle.Width, posY));
+                g.DrawLine(sectorPen, new Point(0, posY), new Point(ClientRectangle.Width, posY));
             }
             Math.DivRem(this.offset.X, 100, out remainder);
+            if (remainder < 0)
+                remainder += 100;
             if (remainder == 0)
                 LX = offset.X;
             else LX = offset.X + 100 - remainder;
             for (int x = LX; x < offset.X + WorldWidth; x += 100)
             {
                 int posX = (int)((x - offset.X) * (App.mapZoom + spaceBetweenVillages) - 1);
-                g.DrawLine(new Pen(new SolidBrush(Color.Black), 1), new Point(posX, 0), new Point(posX, this.ClientRectangle.Height));
+                g.DrawLine(continentPen, new Point(posX, 0), new Point(posX, this.ClientRectangle.Height));
             }
             Math.DivRem(this.offset.Y, 100, out remainder);
+            if (remainder < 0)
+                remainder += 100;
             if (remainder == 0)
                 LY = offset.Y;
             else
@@ -246,8 +261,10 @@ namespace WindowsApplication4
             for (int y = LY; y < offset.Y + WorldHeight; y += 100)
             {
                 int posY = (int)((y - offset.Y) * (App.mapZoom + spaceBetweenVillages) - 1);
-                g.DrawLine(new Pen(new SolidBrush(Color.Black), 1), new Point(0, posY), new Point(ClientRectangle.Width, posY));
+                g.DrawLine(continentPen, new Point(0, posY), new Point(ClientRectangle.Width, posY));
             }
+            sectorPen.Dispose();
+            continentPen.Dispose();
 
         }
 
@@ -318,6 +335,9 @@ namespace WindowsApplication4
         /// </summary>
         private void CreateBrushes()
         {
+            if (brushesCache != null)
+                foreach (SolidBrush old in brushesCache)
+                    old.Dispose();
             brushesCache = new List<SolidBrush>(viewMapHighlightsSorted.Count);
             for (int i = 0; i < viewMapHighlightsSorted.Count; i++)
             {
@@ -337,6 +357,8 @@ namespace WindowsApplication4
         /// </summary>
         public void RedrawMap()
         {
+            if (this.bmp != null)
+                this.bmp.Dispose();
             this.bmp = null;
             this.Invalidate();
         }
@@ -394,11 +416,17 @@ namespace WindowsApplication4
 
         /// <summary>
         /// Resize only sets a flag. The map is rebuilt once in ResizeEnd rather than on every step
-        /// of a drag.
+        /// of a drag. Maximize and restore raise no ResizeEnd, so a new window state rebuilds it
+        /// at once.
         /// </summary>
         private void Map_Resize(object sender, EventArgs e)
         {
             resized = true;
+            if (WindowState != lastWindowState)
+            {
+                lastWindowState = WindowState;
+                Map_ResizeEnd(sender, e);
+            }
           
         }
 
@@ -445,7 +473,7 @@ namespace WindowsApplication4
 
             if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                bmp.Save(this.saveFileDialog1.FileName);
+                bmp.Save(this.saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
             }
         }
 

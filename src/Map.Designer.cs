@@ -32,7 +32,7 @@ namespace WindowsApplication4
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Map));
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.miCenterMap = new System.Windows.Forms.ToolStripMenuItem();
             this.miHighlightSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.miHighlightPlayer = new System.Windows.Forms.ToolStripMenuItem();
             this.miHighlightTribe = new System.Windows.Forms.ToolStripMenuItem();
@@ -52,7 +52,7 @@ namespace WindowsApplication4
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.miCenterMap,
             this.miHighlightSeparator,
             this.miHighlightPlayer,
             this.miHighlightTribe,
@@ -68,12 +68,12 @@ namespace WindowsApplication4
             this.contextMenuStrip1.Size = new System.Drawing.Size(349, 242);
             this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
             // 
-            // toolStripMenuItem1
+            // miCenterMap
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(348, 22);
-            this.toolStripMenuItem1.Text = "Center map here";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.miCenterMap.Name = "miCenterMap";
+            this.miCenterMap.Size = new System.Drawing.Size(348, 22);
+            this.miCenterMap.Text = "Center map here";
+            this.miCenterMap.Click += new System.EventHandler(this.miCenterMap_Click);
             // 
             // miHighlightSeparator
             // 
@@ -120,7 +120,7 @@ namespace WindowsApplication4
             this.miAddTargetVillages.Name = "miAddTargetVillages";
             this.miAddTargetVillages.Size = new System.Drawing.Size(348, 22);
             this.miAddTargetVillages.Text = "Add all villages near this one of this player to campaign";
-            this.miAddTargetVillages.Click += new System.EventHandler(this.addAllVilagesNearThisOneOfThisPlayerToCampaignToolStripMenuItem_Click);
+            this.miAddTargetVillages.Click += new System.EventHandler(this.miAddTargetVillages_Click);
             // 
             // miAddAttack
             // 
@@ -139,7 +139,7 @@ namespace WindowsApplication4
             this.miCheckForLatestReport.Name = "miCheckForLatestReport";
             this.miCheckForLatestReport.Size = new System.Drawing.Size(348, 22);
             this.miCheckForLatestReport.Text = "Check for latest report for this village";
-            this.miCheckForLatestReport.Click += new System.EventHandler(this.checkForLatestInteligenceOnThisVillageToolStripMenuItem_Click);
+            this.miCheckForLatestReport.Click += new System.EventHandler(this.miCheckForLatestReport_Click);
             // 
             // miCheckForLatestReportForAll
             // 
@@ -178,7 +178,7 @@ namespace WindowsApplication4
 
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem miCenterMap;
         private System.Windows.Forms.ToolStripSeparator miHighlightSeparator;
         private System.Windows.Forms.ToolStripMenuItem miHighlightPlayer;
         private System.Windows.Forms.ToolStripMenuItem miHighlightTribe;

@@ -477,7 +477,7 @@ namespace WindowsApplication4
             }
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void miCenterMap_Click(object sender, EventArgs e)
         {
             // Menu clicks carry no coordinates, so the last mouse-move position is used. The
             // centre goes into both the settings and App.MapCenter, but the settings are not saved
@@ -581,7 +581,7 @@ namespace WindowsApplication4
 
         }
 
-        private void addAllVilagesNearThisOneOfThisPlayerToCampaignToolStripMenuItem_Click(object sender, EventArgs e)
+        private void miAddTargetVillages_Click(object sender, EventArgs e)
         {
 
         }
@@ -602,7 +602,7 @@ namespace WindowsApplication4
 
         }
 
-        private void checkForLatestInteligenceOnThisVillageToolStripMenuItem_Click(object sender, EventArgs e)
+        private void miCheckForLatestReport_Click(object sender, EventArgs e)
         {
             // The intel check runs on the UI thread, so the wait cursor stays up until it returns.
             this.Cursor = Cursors.WaitCursor;

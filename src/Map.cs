@@ -56,8 +56,7 @@ namespace WindowsApplication4
         {
             get
             {
-                Point of = new Point { X = App.MapCenter.X - WorldWidth / 2, Y = App.MapCenter.Y - WorldHeight / 2 };
-                return of;
+                return new Point { X = App.MapCenter.X - WorldWidth / 2, Y = App.MapCenter.Y - WorldHeight / 2 };
             }
         }
 
@@ -88,12 +87,7 @@ namespace WindowsApplication4
             if (bmp == null)
                 bmp = CreateMap();
 
-            Graphics graph = e.Graphics;
-            // Only the Graphics made from the bitmap is disposed. e.Graphics belongs to the paint
-            // event and is the one that draws.
-            graph = Graphics.FromImage(bmp);
             e.Graphics.DrawImage(bmp, 0, 0, ClientRectangle, GraphicsUnit.Pixel);
-            graph.Dispose();
         }
 
         Bitmap CreateMap()
@@ -140,11 +134,11 @@ namespace WindowsApplication4
                     int y = Convert.ToInt32(dr[World.CONSTS.VillagesTable.Columns.YIndex]);
                     // Example: village X 480, offset X 475 and 5 px cells give a left edge of 25
                     // px.
-                    int xPixe = (x - offset.X) * (App.mapZoom + spaceBetweenVillages);
-                    int yPixe = (y - offset.Y) * (App.mapZoom + spaceBetweenVillages);
+                    int xPixel = (x - offset.X) * (App.mapZoom + spaceBetweenVillages);
+                    int yPixel = (y - offset.Y) * (App.mapZoom + spaceBetweenVillages);
                     SolidBrush brush;
                     if (GetVillageColor(dr, out brush))
-                        g.FillRectangle(brush, xPixe, yPixe, App.mapZoom, App.mapZoom);
+                        g.FillRectangle(brush, xPixel, yPixel, App.mapZoom, App.mapZoom);
                 }
             }
             this.Parent.Cursor = Cursors.Default;
@@ -225,7 +219,7 @@ namespace WindowsApplication4
             else LX = offset.X + 5 - remainder;
             for (int x = LX; x < offset.X + WorldWidth; x += 5)
             {
-                int posX = (int)((x - offset.X) * (App.mapZoom + spaceBetweenVillages) - 1);
+                int posX = (x - offset.X) * (App.mapZoom + spaceBetweenVillages) - 1;
                 g.DrawLine(sectorPen, new Point(posX, 0), new Point(posX, this.ClientRectangle.Height));
             }
             Math.DivRem(this.offset.Y, 5, out remainder);
@@ -237,7 +231,7 @@ namespace WindowsApplication4
                 LY = offset.Y + 5 - remainder;
             for (int y = LY; y < offset.Y + WorldHeight; y += 5)
             {
-                int posY = (int)((y - offset.Y) * (App.mapZoom + spaceBetweenVillages) - 1);
+                int posY = (y - offset.Y) * (App.mapZoom + spaceBetweenVillages) - 1;
                 g.DrawLine(sectorPen, new Point(0, posY), new Point(ClientRectangle.Width, posY));
             }
             Math.DivRem(this.offset.X, 100, out remainder);
@@ -248,7 +242,7 @@ namespace WindowsApplication4
             else LX = offset.X + 100 - remainder;
             for (int x = LX; x < offset.X + WorldWidth; x += 100)
             {
-                int posX = (int)((x - offset.X) * (App.mapZoom + spaceBetweenVillages) - 1);
+                int posX = (x - offset.X) * (App.mapZoom + spaceBetweenVillages) - 1;
                 g.DrawLine(continentPen, new Point(posX, 0), new Point(posX, this.ClientRectangle.Height));
             }
             Math.DivRem(this.offset.Y, 100, out remainder);
@@ -260,7 +254,7 @@ namespace WindowsApplication4
                 LY = offset.Y + 100 - remainder;
             for (int y = LY; y < offset.Y + WorldHeight; y += 100)
             {
-                int posY = (int)((y - offset.Y) * (App.mapZoom + spaceBetweenVillages) - 1);
+                int posY = (y - offset.Y) * (App.mapZoom + spaceBetweenVillages) - 1;
                 g.DrawLine(continentPen, new Point(0, posY), new Point(ClientRectangle.Width, posY));
             }
             sectorPen.Dispose();

@@ -102,22 +102,22 @@ namespace WindowsApplication4
                 DataRow[] rows = compaigns.dtAttacks.Select(Compaigns.CONSTS.dtAttacks.Columns.TargetIDName + " = " + ID , Compaigns.CONSTS.dtAttacks.Columns.PriorityName +" ASC" , DataViewRowState.CurrentRows); 
                 if (rows.Length > 0)
                 {
-                    Attack uiAttack = new Attack(rows[0], this); 
-                    int priority = uiAttack.Priority; 
-                    Attack tmpAttack; 
+                    Attack firstAttack = new Attack(rows[0], this); 
+                    int priority = firstAttack.Priority; 
+                    Attack attack; 
                     for (int index = 1; index < rows.Length; index++)
                     {
-                        tmpAttack = new Attack(rows[index], this); 
-                        if (tmpAttack.Priority != priority)
+                        attack = new Attack(rows[index], this); 
+                        if (attack.Priority != priority)
                         {
                             break;
                         }
-                        if (tmpAttack.LandTime < uiAttack.LandTime)
+                        if (attack.LandTime < firstAttack.LandTime)
                         {
-                            uiAttack = tmpAttack;
+                            firstAttack = attack;
                         }
                     }
-                    return uiAttack; 
+                    return firstAttack; 
                 }
                 else
                 {
@@ -152,7 +152,7 @@ namespace WindowsApplication4
             }
         }
         /// <summary>
-        /// True when the target has no attacks.
+        /// True when every attack of the target is launched, and when it has none.
         /// </summary>
         public bool AttacksLaunched_AllAttacksAway
         {
@@ -202,13 +202,13 @@ namespace WindowsApplication4
                 rowDestination[Compaigns.CONSTS.dtAttacks.Columns.TimeLaunchedIndex] = rowUpdater[CONSTS.dtLaunchedAttacks.Columns.LaunchIndex]; 
             }
         }
-        public void ScheduleAttacksByLandTime(DateTime LandTime)
+        public void ScheduleAttacksByLandTime(DateTime landTime)
         {
             timeBetweenAttackLandings = new TimeSpan(0, 0, 0, Convert.ToInt32(Properties.Settings.Default.LandTimeDifference)); 
             // The base time here does not matter: FixLaunchAttacksToLandTime shifts everything by
             // landTime minus the earliest landing, so the base cancels out.
             DataTable dtLaunchTimes = LaunchAttacks(DateTime.Now.AddMinutes(3.0));
-            FixLaunchAttacksToLandTime(LandTime, dtLaunchTimes);
+            FixLaunchAttacksToLandTime(landTime, dtLaunchTimes);
             string selectStr = Compaigns.CONSTS.dtAttacks.Columns.TargetIDName + "=" + ID;
             DataRow[] rowsToUpdate = compaigns.dtAttacks.Select(selectStr);
             DataRow rowUpdater;
@@ -255,7 +255,7 @@ namespace WindowsApplication4
             List<Attack> attacks = Attacks; 
             if (attacks.Count != 0)
             {
-                foreach (Attack attack in Attacks)
+                foreach (Attack attack in attacks)
                 {
                     dt.Rows.Add(attack.AttackID, attack.Priority, DateTime.MinValue, attack.TravelTime, DateTime.MinValue);
                 }
@@ -264,10 +264,10 @@ namespace WindowsApplication4
                 DataView view = new DataView(dt, "", "Priority ASC, Duration DESC", DataViewRowState.CurrentRows);
                 // Sorted by Priority ASC, so view[0] holds the lowest priority number, which is
                 // the first group to land.
-                int prioritiy = Convert.ToInt32(view[0][CONSTS.dtLaunchedAttacks.Columns.PriorityIndex]);
-                DateTime lastLandTime = ProcessFirstPriority(prioritiy, view, launchTime);
-                ProcessNthPriority(prioritiy, view, lastLandTime);
-                AndNowFixIt(dt, launchTime); 
+                int priority = Convert.ToInt32(view[0][CONSTS.dtLaunchedAttacks.Columns.PriorityIndex]);
+                DateTime lastLandTime = ProcessFirstPriority(priority, view, launchTime);
+                ProcessNthPriority(priority, view, lastLandTime);
+                FixLaunchAttacksToLaunchTime(dt, launchTime); 
             }
             return dt; 
         }
@@ -277,26 +277,25 @@ namespace WindowsApplication4
         /// attack of this priority lands one interval earlier than the one before it. For example,
         /// with a 5s interval and durations of 60s and 40s, the first lands at T+60 and launches at
         /// T, and the second lands at T+55 and launches at T+15. Launches can fall before
-        /// launchTime; AndNowFixIt shifts them later. Returns the landing of the slowest attack,
-        /// which is the latest landing in this group.
+        /// launchTime; FixLaunchAttacksToLaunchTime shifts them later. Returns the landing of the
+        /// slowest attack, which is the latest landing in this group.
         /// </summary>
         private DateTime ProcessFirstPriority(int priority, DataView view, DateTime launchTime)
         {
             view.RowFilter = "Priority = " + priority.ToString();
             view.Sort = "Duration DESC";
             
-            DataRowView uiRow = view[0];
-            DateTime time = launchTime.Add((TimeSpan)uiRow[CONSTS.dtLaunchedAttacks.Columns.DurationIndex]);
-            uiRow[CONSTS.dtLaunchedAttacks.Columns.LandTimeIndex] = time;
-            uiRow[CONSTS.dtLaunchedAttacks.Columns.LaunchIndex] = launchTime;
+            DataRowView row = view[0];
+            DateTime time = launchTime.Add((TimeSpan)row[CONSTS.dtLaunchedAttacks.Columns.DurationIndex]);
+            row[CONSTS.dtLaunchedAttacks.Columns.LandTimeIndex] = time;
+            row[CONSTS.dtLaunchedAttacks.Columns.LaunchIndex] = launchTime;
             DateTime returnValue = time; 
             for (int index = 1; index < view.Count; index++)
             {
-                uiRow = view[index];
                 time = time.Subtract(timeBetweenAttackLandings);
-                uiRow = view[index];
-                uiRow[CONSTS.dtLaunchedAttacks.Columns.LandTimeIndex] = time;
-                uiRow[CONSTS.dtLaunchedAttacks.Columns.LaunchIndex] = time.Subtract((TimeSpan)uiRow[CONSTS.dtLaunchedAttacks.Columns.DurationIndex]);
+                row = view[index];
+                row[CONSTS.dtLaunchedAttacks.Columns.LandTimeIndex] = time;
+                row[CONSTS.dtLaunchedAttacks.Columns.LaunchIndex] = time.Subtract((TimeSpan)row[CONSTS.dtLaunchedAttacks.Columns.DurationIndex]);
             }
             return returnValue ; 
         }
@@ -311,16 +310,16 @@ namespace WindowsApplication4
             view.RowFilter = "Priority > " + lastPriority.ToString();
             view.Sort = "Priority ASC, Duration DESC";
             int priority = 0; 
-            DataRowView uiRow; 
+            DataRowView row; 
             bool processNextPriority = false; 
             for (int index=0; index < view.Count; index++)
             {
-                uiRow = view[index];
+                row = view[index];
                 if (index == 0)
                 {
-                    priority = (int)uiRow[CONSTS.dtLaunchedAttacks.Columns.PriorityIndex];
+                    priority = (int)row[CONSTS.dtLaunchedAttacks.Columns.PriorityIndex];
                 }
-                else if(priority != (int) uiRow[CONSTS.dtLaunchedAttacks.Columns.PriorityIndex])
+                else if(priority != (int) row[CONSTS.dtLaunchedAttacks.Columns.PriorityIndex])
                 {
                     // A new priority was reached. The view is re-filtered on the next call, so the
                     // indexes in this loop are no longer valid.
@@ -328,8 +327,8 @@ namespace WindowsApplication4
                     break;
                 }
                 lastLandTime = lastLandTime.Add(timeBetweenAttackLandings);
-                uiRow[CONSTS.dtLaunchedAttacks.Columns.LandTimeIndex] = lastLandTime;
-                uiRow[CONSTS.dtLaunchedAttacks.Columns.LaunchIndex] = lastLandTime.Subtract((TimeSpan)uiRow[CONSTS.dtLaunchedAttacks.Columns.DurationIndex]);
+                row[CONSTS.dtLaunchedAttacks.Columns.LandTimeIndex] = lastLandTime;
+                row[CONSTS.dtLaunchedAttacks.Columns.LaunchIndex] = lastLandTime.Subtract((TimeSpan)row[CONSTS.dtLaunchedAttacks.Columns.DurationIndex]);
             }
             if (processNextPriority)
             {
@@ -341,7 +340,7 @@ namespace WindowsApplication4
         /// recomputes land times from durations. Gaps between launches stay the same. For example,
         /// launches at T-10s and T+20s become T and T+30s.
         /// </summary>
-        private void AndNowFixIt(DataTable dt, DateTime launchTime)
+        private void FixLaunchAttacksToLaunchTime(DataTable dt, DateTime launchTime)
         {
             DataRow[] rows = dt.Select("", "Launch ASC", DataViewRowState.CurrentRows); 
             DataRow row = rows[0];
@@ -386,12 +385,12 @@ namespace WindowsApplication4
         /// </summary>
         internal Target Copy(Compaign compaign)
         {
-            Target tt = compaign.AddTarget(TargetVillage, Description);
+            Target copy = compaign.AddTarget(TargetVillage, Description);
             foreach (Attack attack in Attacks)
             {
-                tt.AddAttack(attack.AttackingVillage, attack.Priority, attack.AttackingUnit, attack.Description); 
+                copy.AddAttack(attack.AttackingVillage, attack.Priority, attack.AttackingUnit, attack.Description); 
             }
-            return tt; 
+            return copy; 
         }
 
         internal void CancelAttack()

@@ -82,42 +82,42 @@ namespace WindowsApplication4
         {
             dsCompaign = new DataSet();
             dtCompaigns = new System.Data.DataTable("Compaigns");
-            var _with1 = dtCompaigns.Columns.Add("CompaignID", Type.GetType("System.Int32"));
-            _with1.AllowDBNull = false;
-            _with1.AutoIncrement = true;
+            var colCompaignID = dtCompaigns.Columns.Add("CompaignID", Type.GetType("System.Int32"));
+            colCompaignID.AllowDBNull = false;
+            colCompaignID.AutoIncrement = true;
             // Auto-increment ids count down from -10 (-10, -11, ...), so keys made in this session
             // stay negative and apart from the ids 0 and up that a loaded file would usually
             // carry. Targets and attacks use the same scheme.
-            _with1.AutoIncrementSeed = -10;
-            _with1.AutoIncrementStep = -1;
+            colCompaignID.AutoIncrementSeed = -10;
+            colCompaignID.AutoIncrementStep = -1;
             dtCompaigns.Columns.Add("Name", Type.GetType("System.String"));
             dtCompaigns.Columns.Add("Description", Type.GetType("System.String"));
             dtTargets = new System.Data.DataTable("Targets");
-            var _with2 = dtTargets.Columns.Add("TargetID", Type.GetType("System.Int32"));
-            _with2.AllowDBNull = false;
-            _with2.AutoIncrement = true;
-            _with2.AutoIncrementSeed = -10;
-            _with2.AutoIncrementStep = -1;
+            var colTargetID = dtTargets.Columns.Add("TargetID", Type.GetType("System.Int32"));
+            colTargetID.AllowDBNull = false;
+            colTargetID.AutoIncrement = true;
+            colTargetID.AutoIncrementSeed = -10;
+            colTargetID.AutoIncrementStep = -1;
             dtTargets.Columns.Add("CompaignID", Type.GetType("System.Int32"));
             dtTargets.Columns.Add("VillageID", Type.GetType("System.Int32"));
             dtTargets.Columns.Add("Description", Type.GetType("System.String"));
-            var _with3 = dtTargets.Columns.Add("Launched", Type.GetType("System.Boolean"));
-            _with3.DefaultValue = false;
+            var colLaunched = dtTargets.Columns.Add("Launched", Type.GetType("System.Boolean"));
+            colLaunched.DefaultValue = false;
             dtAttacks = new DataTable("Attacks");
-            var _with4 = dtAttacks.Columns.Add("AttackID", Type.GetType("System.Int32"));
-            _with4.AllowDBNull = false;
-            _with4.AutoIncrement = true;
-            _with4.AutoIncrementSeed = -10;
-            _with4.AutoIncrementStep = -1;
+            var colAttackID = dtAttacks.Columns.Add("AttackID", Type.GetType("System.Int32"));
+            colAttackID.AllowDBNull = false;
+            colAttackID.AutoIncrement = true;
+            colAttackID.AutoIncrementSeed = -10;
+            colAttackID.AutoIncrementStep = -1;
             dtAttacks.Columns.Add("TargetID", Type.GetType("System.Int32"));
             dtAttacks.Columns.Add("AttackingVillageID", Type.GetType("System.Int32"));
             dtAttacks.Columns.Add("Unit", Type.GetType("System.String"));
             dtAttacks.Columns.Add("Description", Type.GetType("System.String"));
             dtAttacks.Columns.Add("Priority", Type.GetType("System.Int32"));
-            var _with5 = dtAttacks.Columns.Add("TimeLaunched", Type.GetType("System.DateTime"));
-            _with5.DefaultValue = DateTime.MinValue;
-            var _with6 = dtAttacks.Columns.Add("AttackLaunched", Type.GetType("System.Boolean"));
-            _with6.DefaultValue = false;
+            var colTimeLaunched = dtAttacks.Columns.Add("TimeLaunched", Type.GetType("System.DateTime"));
+            colTimeLaunched.DefaultValue = DateTime.MinValue;
+            var colAttackLaunched = dtAttacks.Columns.Add("AttackLaunched", Type.GetType("System.Boolean"));
+            colAttackLaunched.DefaultValue = false;
             dsCompaign.Tables.Add(dtCompaigns);
             dsCompaign.Tables.Add(dtTargets);
             dsCompaign.Tables.Add(dtAttacks);
@@ -139,9 +139,9 @@ namespace WindowsApplication4
                 }
                 catch (Exception ex)
                 {
-                    error H = new error();
-                    H.textBox1.Text = ex.Message + "\n" + ex.StackTrace;
-                    H.ShowDialog();
+                    error frmError = new error();
+                    frmError.textBox1.Text = ex.Message + "\n" + ex.StackTrace;
+                    frmError.ShowDialog();
                 }
             }
             // Loaded rows are marked unchanged, so AreThereChanges is false right after loading
@@ -197,9 +197,9 @@ namespace WindowsApplication4
         {
             // Passing null for the id lets auto-increment assign the next negative id. The
             // description starts as an empty string.
-            DataRow new1 = dtCompaigns.Rows.Add(null, name, "");
+            DataRow newRow = dtCompaigns.Rows.Add(null, name, "");
 
-            return new Compaign(new1, this);
+            return new Compaign(newRow, this);
         }
         public bool AreThereChanges
         {
@@ -236,9 +236,9 @@ namespace WindowsApplication4
         {
             // The target is linked to this campaign by its CompaignID. Launched is left to its
             // default of false.
-            DataRow new1 = compaigns.dtTargets.Rows.Add(null, drCompaign[Compaigns.CONSTS.dtCompaigns.Columns.CompaignIDIndex], villageToAttack.ID, targetDescription);
+            DataRow newRow = compaigns.dtTargets.Rows.Add(null, drCompaign[Compaigns.CONSTS.dtCompaigns.Columns.CompaignIDIndex], villageToAttack.ID, targetDescription);
 
-            return new Target(new1, compaigns);
+            return new Target(newRow, compaigns);
         }
 
         public Compaign(DataRow compaign, Compaigns compaigns)
@@ -266,12 +266,12 @@ namespace WindowsApplication4
                 DataRow[] targets = drCompaign.GetChildRows(Compaigns.CONSTS.Relations.CompaignToTarget);
                 if (targets.Length == 0)
                     return new List<Target>(0);
-                List<Target> parents = new List<Target>(targets.Length);
+                List<Target> list = new List<Target>(targets.Length);
                 foreach (DataRow target in targets)
                 {
-                    parents.Add(new Target(target, compaigns));
+                    list.Add(new Target(target, compaigns));
                 }
-                return parents;
+                return list;
             }
         }
 

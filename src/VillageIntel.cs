@@ -19,21 +19,21 @@ namespace WindowsApplication4
         /// </summary>
         public DateTime LastCheckedOn
         {
-            get { return Convert.ToDateTime(drReport[World.CONSTS.ReportsTable.Columns.LastCheckedOn]); }
+            get { return Convert.ToDateTime(drReport[World.CONSTS.ReportsTable.Columns.LastCheckedOnIndex]); }
         }
         /// <summary>
         /// Who the report came from
         /// </summary>
         public string ReportFrom
         {
-            get { return drReport[World.CONSTS.ReportsTable.Columns.ReportFrom].ToString(); }
+            get { return drReport[World.CONSTS.ReportsTable.Columns.ReportFromIndex].ToString(); }
         }
         /// <summary>
         /// When the village was scouted
         /// </summary>
         public DateTime ReportOn
         {
-            get { return Convert.ToDateTime(drReport[World.CONSTS.ReportsTable.Columns.ReportOn]); }
+            get { return Convert.ToDateTime(drReport[World.CONSTS.ReportsTable.Columns.ReportOnIndex]); }
         }
         /// <summary>
         /// The nine troop counts in the village, in the order of the Reports table

@@ -50,7 +50,7 @@ namespace WindowsApplication4
                     /// strings are used in DataTable.Select filters.
                     /// </summary>
                     public static int IDIndex = 0;
-                    public static string IDMame = "id";
+                    public static string IDName = "id";
                     public static int NameIndex = 1;
                     public static string NameName = "name";
                     public static int AllyIndex = 2;
@@ -99,7 +99,7 @@ namespace WindowsApplication4
 
                     /// <summary>
                     /// ID is the parent column of TribesToPlayers; the table's primary key is the
-                    /// tag instead, set in EnableConstraits.
+                    /// tag instead, set in EnableConstraints.
                     /// </summary>
                     public static int IDIndex = 0;
                     public static string IDName = "ID";
@@ -121,9 +121,9 @@ namespace WindowsApplication4
                     /// units each, so wall falls at 22.
                     /// </summary>
                     public static int VillageIDIndex = 0;
-                    public static int LastCheckedOn = 1;
-                    public static int ReportFrom = 2;
-                    public static int ReportOn = 3;
+                    public static int LastCheckedOnIndex = 1;
+                    public static int ReportFromIndex = 2;
+                    public static int ReportOnIndex = 3;
                     public static int in_troop_startIndex = 4;
                     public static int out_troop_startIndex = 13;
                     public static int WallIndex = 22;
@@ -135,7 +135,7 @@ namespace WindowsApplication4
             public class Relations
             {
                 /// <summary>
-                /// Names given to DataSet.Relations.Add in EnableConstraits; renaming one here
+                /// Names given to DataSet.Relations.Add in EnableConstraints; renaming one here
                 /// without renaming it there breaks lookups by name.
                 /// </summary>
                 public static string PlayersToVillages = "PlayersToVillages";
@@ -219,13 +219,13 @@ namespace WindowsApplication4
                     dsWorldData.ReadXml(fileName, System.Data.XmlReadMode.IgnoreSchema);
                     // Keys and relations are added only after loading, so rows with broken links
                     // can be removed before constraints reject them.
-                    EnableConstraits();
+                    EnableConstraints();
                 }
                 catch (Exception ex)
                 {
-                    WindowsApplication4.error show = new error();
-                    show.textBox1.Text = ex.Message +"\n" +ex.StackTrace;
-                    show.ShowDialog();
+                    WindowsApplication4.error frmError = new error();
+                    frmError.textBox1.Text = ex.Message +"\n" +ex.StackTrace;
+                    frmError.ShowDialog();
                 }
 		// Runs after both success and a shown error, so the loading form is always torn down.
 		Cursor.Current = Cursors.Default;
@@ -394,7 +394,7 @@ namespace WindowsApplication4
         /// Assigns relations between data. if such relations are not assigned, then main data classes such as 
         /// Village or player are not able to access their data properly
         /// </summary>
-        private void EnableConstraits()
+        private void EnableConstraints()
         {
             try
             {
@@ -437,7 +437,7 @@ namespace WindowsApplication4
                 {
                     // The villages' tribe column holds the owner's player ID; the placeholder
                     // player 0 covers unowned villages.
-                    drsInDatabase = dtPlayers.Select(WindowsApplication4.World.CONSTS.PlayersTable.Columns.IDMame + " = " + dr[WindowsApplication4.World.CONSTS.VillagesTable.Columns.TribeIndex].ToString());
+                    drsInDatabase = dtPlayers.Select(WindowsApplication4.World.CONSTS.PlayersTable.Columns.IDName + " = " + dr[WindowsApplication4.World.CONSTS.VillagesTable.Columns.TribeIndex].ToString());
                     // Villages whose owner is missing or was removed go too, so PlayersToVillages
                     // can be created.
                     if (drsInDatabase.Length != 1 || ExistsInRemove(remove, drsInDatabase))
@@ -448,8 +448,8 @@ namespace WindowsApplication4
                 {
                     // The dialog only lists the rows; deletion follows once it closes, whatever
                     // the user chose.
-                    frmIntegrityFix show = new frmIntegrityFix(remove);
-                    show.ShowDialog();
+                    frmIntegrityFix frmFix = new frmIntegrityFix(remove);
+                    frmFix.ShowDialog();
                     foreach (System.Data.DataRow dr in remove)
                         dr.Delete();
                 }
@@ -514,7 +514,7 @@ namespace WindowsApplication4
 
         public Player Player(string name)
         {
-            // Find uses the name primary key and so needs EnableConstraits to have run.
+            // Find uses the name primary key and so needs EnableConstraints to have run.
             System.Data.DataRow dr = dtPlayers.Rows.Find(name);
             if (dr == null)
                 return null;
@@ -545,13 +545,12 @@ namespace WindowsApplication4
         /// <returns>Village object. null if none</returns>
         public Village Village(int x, int y)
         {
-            // Needs the X, Y key set in EnableConstraits; the array order has to match the key
+            // Needs the X, Y key set in EnableConstraints; the array order has to match the key
             // column order.
             System.Data.DataRow dr = dtVillages.Rows.Find(new object[] { x, y });
             if (dr == null)
                 return null;
-            Village vill = new Village(dr);
-            return vill;
+            return new Village(dr);
         }
         /// <summary>
         /// Gets the village with a given ID
@@ -565,8 +564,7 @@ namespace WindowsApplication4
             System.Data.DataRow[] drs = dtVillages.Select(WindowsApplication4.World.CONSTS.VillagesTable.Columns.IdName + " = '" + id.ToString() + "'");
             if (drs == null || drs.Length == 0)
                 return null;
-            Village vill = new Village(drs[0]);
-            return vill;
+            return new Village(drs[0]);
         }
         #endregion
         #region DATA DOWNLOAD
@@ -588,8 +586,8 @@ namespace WindowsApplication4
             TimeSpan minimumHour = new System.TimeSpan(0, 1, 0, 0, 0);
             if (System.IO.File.Exists(fileName))
             {
-                DateTime LastDownload = System.IO.File.GetLastWriteTime(fileName);
-                TimeSpan timeSince = System.DateTime.Now - LastDownload;
+                DateTime lastDownload = System.IO.File.GetLastWriteTime(fileName);
+                TimeSpan timeSince = System.DateTime.Now - lastDownload;
                 if (timeSince > minimumHour)
                 {
                     if (MessageBox.Show
@@ -640,7 +638,7 @@ namespace WindowsApplication4
                 // without asking.
                 if (count == 1)
                 {
-                    DialogResult drAns = MessageBox.Show(
+                    MessageBox.Show(
 "We are having trouble downloading data." + System.Environment.NewLine + System.Environment.NewLine +
 "This could be due to temporary network failure but it can also mean that you need to configure your network settings." + System.Environment.NewLine + System.Environment.NewLine +
 "Click OK and then network settings windows will be launched. Ensure all information is correct, click Save and we will attempt download again." + System.Environment.NewLine + System.Environment.NewLine,
@@ -681,7 +679,7 @@ namespace WindowsApplication4
             {
                 // Constraints are checked and added before saving, so broken rows never reach the
                 // file.
-                EnableConstraits();
+                EnableConstraints();
                 if (storedReports != null)
                     foreach (System.Data.DataRow dr in storedReports.Rows)
                         if (Village((int)dr[WindowsApplication4.World.CONSTS.ReportsTable.Columns.VillageIDIndex]) != null)
@@ -734,7 +732,7 @@ namespace WindowsApplication4
                     strData[2] = System.Web.HttpUtility.UrlDecode(strData[2]);
                     dtTribes.Rows.Add(strData);
                 }//while
-                // Placeholder tribe 0 for players without a tribe; EnableConstraits adds one only
+                // Placeholder tribe 0 for players without a tribe; EnableConstraints adds one only
                 // when no ID 0 exists.
                 dtTribes.Rows.Add(0, "", "", 0, 0, 0, 0, 0);
                 srStream.Close();
@@ -808,11 +806,11 @@ namespace WindowsApplication4
         /// Builds the three gzip file addresses from the server base; the "tribe" file is the
         /// players list.
         /// </summary>
-        internal void setServerLink(string p)
+        internal void setServerLink(string serverLink)
         {
-            WindowsApplication4.Properties.Settings.Default.ally = p + "/ally.txt.gz";
-            WindowsApplication4.Properties.Settings.Default.village = p + "/village.txt.gz";
-            WindowsApplication4.Properties.Settings.Default.tribe = p + "/tribe.txt.gz";
+            WindowsApplication4.Properties.Settings.Default.ally = serverLink + "/ally.txt.gz";
+            WindowsApplication4.Properties.Settings.Default.village = serverLink + "/village.txt.gz";
+            WindowsApplication4.Properties.Settings.Default.tribe = serverLink + "/tribe.txt.gz";
 
         }
 

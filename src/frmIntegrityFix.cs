@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace WindowsApplication4
 {
     /// <summary>
-    /// Lists the rows that World.EnableConstraits is about to delete, one line a row
+    /// Lists the rows that World.EnableConstraints is about to delete, one line a row
     /// </summary>
     public partial class frmIntegrityFix : Form
     {

@@ -67,7 +67,7 @@ namespace WindowsApplication4.Tests
             back.init();
             DataRow report = Assert.Single(back.dtReports.Select());
             Assert.Equal(world.Village(488, 496).ID, report[World.CONSTS.ReportsTable.Columns.VillageIDIndex]);
-            Assert.Equal("Eirik", report[World.CONSTS.ReportsTable.Columns.ReportFrom]);
+            Assert.Equal("Eirik", report[World.CONSTS.ReportsTable.Columns.ReportFromIndex]);
         }
 
         [Fact]

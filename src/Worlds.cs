@@ -1646,23 +1646,23 @@ namespace WindowsApplication4
         {
             // Only the hours, minutes and seconds parts are summed, so any whole days in the span
             // are not counted. Every base span in this class is under an hour, so nothing is lost
-            // for them. Despite its name, msecs holds seconds, not milliseconds.
-            double msecs = ts.Hours * 60 * 60 + ts.Minutes * 60 + ts.Seconds; //in seconds
+            // for them.
+            double totalSeconds = ts.Hours * 60 * 60 + ts.Minutes * 60 + ts.Seconds;
 
             // A larger factor gives a shorter trip. For example, Axe at 18 minutes is 1080
             // seconds; at 1.5 that becomes 720 seconds, or 12:00. At 0.75 it becomes 1440 seconds,
             // or 24:00.
-            msecs = msecs / multiplier;
+            totalSeconds = totalSeconds / multiplier;
 
             // Each part is truncated toward zero, so any fraction of a second is dropped, never
             // rounded. For example, Scout at 9 minutes is 540 seconds; at 1.3125 that gives 411.43
             // seconds, which becomes 0 h, 6 min, 51 s.
-            int hours = (int)(((double)msecs) / 60f / 60f);
-            int minutes = (int)(((double)(msecs - hours * 60 * 60)) / 60f);
+            int hours = (int)(totalSeconds / 60f / 60f);
+            int minutes = (int)((totalSeconds - hours * 60 * 60) / 60f);
             // After hours and minutes are removed, this remainder is always below 60 for
             // non-negative input. That keeps the TimeSpan constructor from carrying seconds into
             // minutes.
-            int secs = (int)(((double)(msecs - hours * 60 * 60 - minutes * 60)));
+            int secs = (int)(totalSeconds - hours * 60 * 60 - minutes * 60);
 
             // The result has whole seconds only, so travel times built from it cannot carry
             // sub-second precision.

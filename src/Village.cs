@@ -115,11 +115,11 @@ namespace WindowsApplication4
 					DataRow drOwner = drVillage.GetParentRow(Worlds.currentWorld.dtVillages.ParentRelations[0]);
 					if (drOwner == null)
 						return null;
-					Player returner = new Player(drOwner);
+					Player owner = new Player(drOwner);
 					// A player row whose ID is 0 is treated the same as having no owner.
-					if (returner.ID == 0)
+					if (owner.ID == 0)
 						return null;
-					return returner;
+					return owner;
 				}
 				else
 					return null;

@@ -110,7 +110,7 @@ namespace WindowsApplication4
         public static string FormatTWDuration(System.TimeSpan time)
         {
             string ret ="";
-            // The hour part is left out only for zero or negative spans, so 45 s gives "00:45".
+            // The hour part is left out only for zero or negative spans, so 45 s gives "0:00:45".
             if(time.TotalHours>0)
                 ret += Math.Floor(time.TotalHours)+":";
             ret+= (time.Minutes < 10 ? "0" + time.Minutes.ToString() : time.Minutes.ToString())
@@ -130,7 +130,7 @@ namespace WindowsApplication4
                 display += "\nPoints: " + vill.Points.ToString();
                 if(player!=null)
                 {
-                    display += "\nOwner: " + vill.VillageOwner.Name;
+                    display += "\nOwner: " + player.Name;
 	                Tribe tribe = player.Tribe;
                     if(tribe!=null)
                         display += "\nTribe: " + tribe.Tag + " (" + tribe.Name + ")";
@@ -152,7 +152,6 @@ namespace WindowsApplication4
             String display = "";
             if (vill != null)
             {
-                Player player = vill.VillageOwner;
                 display = vill.name + " - (" + vill.X + "|" + vill.y + ")";
             }
             return display;

@@ -124,7 +124,7 @@ namespace WindowsApplication4
             }
             public string TravelTimeString
             {
-                get { TimeSpan ts = TravelTime; return App.FormatTWDuration(ts); }
+                get { return App.FormatTWDuration(TravelTime); }
             }
             public Target Target
             {

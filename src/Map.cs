@@ -450,16 +450,16 @@ namespace WindowsApplication4
             // initial directory as it was. The saved image is the cached bitmap, legend included.
             this.saveFileDialog1.Filter = "Bitmap|*.bmp";
 
-            if (Properties.Settings.Default.Servertype == 0){
+            if (Properties.Settings.Default.Servertype == (int)World.CONSTS.ServerTypes.TribalWarsNet){
             String endDir = "World" + Properties.Settings.Default.world;
             this.saveFileDialog1.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\TW++ Saved Files\\T" + endDir;
             }
-            else if (Properties.Settings.Default.Servertype == 1) {
+            else if (Properties.Settings.Default.Servertype == (int)World.CONSTS.ServerTypes.PlemionaPl) {
 
                 String endDir = "World" + Properties.Settings.Default.world;
                 this.saveFileDialog1.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\TW++ Saved Files\\P" + endDir;
             }
-            else if (Properties.Settings.Default.Servertype == 2) {
+            else if (Properties.Settings.Default.Servertype == (int)World.CONSTS.ServerTypes.TribalWarsNl) {
 
                 String endDir = "World" + Properties.Settings.Default.world;
                 this.saveFileDialog1.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\TW++ Saved Files\\T_nl" + endDir;

@@ -70,61 +70,61 @@ namespace WindowsApplication4
             // type is still stored in the World.
             switch (serverType)
             {
-                case 0://T
+                case (int)World.CONSTS.ServerTypes.TribalWarsNet:
                     // The world string is passed by value and compared exactly, so "01" or " 1"
                     // will not match "1".
                     InitTWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 1://P
+                case (int)World.CONSTS.ServerTypes.PlemionaPl:
                     InitPWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 2://T nl
+                case (int)World.CONSTS.ServerTypes.TribalWarsNl:
                     InitT_nlWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 3://Stämme de
+                case (int)World.CONSTS.ServerTypes.DieStaemmeDe:
                     InitStaemme_DeWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 4://Stämme ch
+                case (int)World.CONSTS.ServerTypes.StaemmeCh:
                     InitStaemme_ChWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 5://T se
+                case (int)World.CONSTS.ServerTypes.TribalWarsSe:
                     InitT_SeWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 6://T br
+                case (int)World.CONSTS.ServerTypes.TribalWarsComBr:
                     InitT_BrWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 7://T pt
+                case (int)World.CONSTS.ServerTypes.TriboCompPt:
                     InitT_PtWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 8://DivokeKmeny cz
+                case (int)World.CONSTS.ServerTypes.DivokeKmenyCz:
                     InitDivokekmeny_CzWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 9://T ro
+                case (int)World.CONSTS.ServerTypes.TriburileRo:
                     InitT_RoWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 10://Plemyon ru
+                case (int)World.CONSTS.ServerTypes.VoynaPlemyonRu:
                     InitPlemyon_RuWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 11://klanhaboru hu
+                case (int)World.CONSTS.ServerTypes.TriboHu:
                     InitKlanhaboru_HuWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 12://Bujokjeonjaeng kr
+                case (int)World.CONSTS.ServerTypes.BujokJeonjaengKr:
                     InitBujokjeonjaeng_KrWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
-                case 13://T no
+                case (int)World.CONSTS.ServerTypes.TribalWarsNo:
                     InitT_noWorld(ref myUnitSpeed, ref serverLink, settingsWorld, ref worldName,
                         ref has_archer, ref has_mountedArcher, ref has_paladin);
                     break;
